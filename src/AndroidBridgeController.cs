@@ -70,7 +70,7 @@ public class AndroidBridgeController : MonoBehaviour
         jo.Call("Exit");
     }
 
-    public void Exit(string a)
+    public void Exit(string message)
     {
         Application.Quit();
     }
